@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class AskForAds : MonoBehaviour {
+
+	/// <summary>
+	/// This needs an object named "TapjoyPlugin" carrying TapjoySample.
+	/// </summary>
+	public void callAds(){
+		TapjoySample myAnd=GameObject.Find("TapjoyPlugin").GetComponent<TapjoySample>();
+		myAnd.getAds();
+	}
+}
