@@ -54,8 +54,6 @@ public class playG : MonoBehaviour {
 					soundsText.transform.position=new Vector3(0.08397809f,-4.367683f,123.3533f);
 
 
-					// These z values differ from the ones in OnMouseDown, so touch and mouse leave
-					// the sound buttons in different places.
 					audioOnOffBtn.transform.position=new Vector3(16.59892f,32.0526f,121.2696f);
 					soundOnOffBtn.transform.position=new Vector3(16.59892f,32.0526f,139.1648f);
 
@@ -91,7 +89,7 @@ public class playG : MonoBehaviour {
 			soundsText.transform.position=new Vector3(0.08397809f,-4.367683f,123.3533f);
 
 
-			audioOnOffBtn.transform.position=new Vector3(16.59892f,32.0526f,134.9422f);
-			soundOnOffBtn.transform.position=new Vector3(16.59892f,32.0526f,154.9961f);
+			audioOnOffBtn.transform.position=new Vector3(16.59892f,32.0526f,121.2696f);
+			soundOnOffBtn.transform.position=new Vector3(16.59892f,32.0526f,139.1648f);
 	}
 }

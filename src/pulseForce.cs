@@ -97,9 +97,7 @@ public class pulseForce : MonoBehaviour {
 					myBallAudio.playPowerUp();
 				}
 
-				// The power-up is looked up by its clone name, not taken from hit. If several
-				// share the name, Find returns just one of them.
-				Powers myPower=GameObject.Find("frenzyBall(Clone)").GetComponent<Powers>();
+				Powers myPower=hit.gameObject.GetComponent<Powers>();
 				myPower.enterPowerMode();
 			}
 
@@ -109,7 +107,7 @@ public class pulseForce : MonoBehaviour {
 					myBallAudio.playPowerUp();
 				}
 
-				Powers myPower=GameObject.Find("shieldBall(Clone)").GetComponent<Powers>();
+				Powers myPower=hit.gameObject.GetComponent<Powers>();
 				myPower.enterPowerMode();
 			}
 			if(hit.gameObject.tag=="bomb"){
@@ -117,9 +115,7 @@ public class pulseForce : MonoBehaviour {
 					playBallCollideS myBallAudio=GameObject.Find("ballCollideSound").GetComponent<playBallCollideS>();
 					myBallAudio.playBomb();
 				}
-				// Like the power-ups above, the bomb is found by clone name rather than through
-				// hit.
-				BombExplode myPower=GameObject.Find("bombBall(Clone)").GetComponent<BombExplode>();
+				BombExplode myPower=hit.gameObject.GetComponent<BombExplode>();
 				myPower.makeBomb();
 			}
 		// Force still reaches objects destroyed above, because Destroy takes effect only at the

@@ -103,13 +103,15 @@ public class JobTests : Play {
 	[InlineData("shieldBall(Clone)", 2)]
 	public void PulseOnAPowerUpGivesItsModeForItsTime(string ball, int mode) {
 		Do("click easyB");
-		PulseAmong(ball);
+		GameObject hit = SecondClone(ball);
+		PulseAmong();
 		Assert.Equal(mode, Powers.pMode);
-		Assert.False(Find(ball).renderer.enabled);
+		Assert.False(hit.renderer.enabled);
+		Assert.True(Find(ball).renderer.enabled);
 		Assert.Contains("play once powerUp", printed.ToString());
 		Do("wait 10.1");
 		Assert.Equal(0, Powers.pMode);
-		Assert.Null(Find(ball));
+		Assert.DoesNotContain(hit, Engine.objects);
 	}
 
 	[Fact]

@@ -37,4 +37,11 @@ public abstract class Play {
 		Object.Instantiate(Find("red1").GetComponent<redCollide>().myPulseForce, new Vector3(10, 0, 300), Quaternion.identity);
 		Do("wait 0");
 	}
+
+	// Another clone of the named one's prefab, under the same name, where PulseAmong's pulse reaches it.
+	protected static GameObject SecondClone(string name) {
+		GameObject copy = (GameObject)Object.Instantiate(Find(name), new Vector3(10, 5, 300), Quaternion.identity);
+		copy.name = name;
+		return copy;
+	}
 }

@@ -4,10 +4,10 @@ using Xunit;
 // The rules and branches that the jobs rest on.
 public class RuleTests : Play {
 	[Fact]
-	public void PlayButtonClickedMovesTheSoundButtonsElsewhereWithoutAds() {
+	public void PlayButtonClickedMovesTheSoundButtonsWithoutAds() {
 		Do("click playBtn");
 		Assert.False(Find("lastText").renderer.enabled);
-		Assert.Equal(134.9422f, Find("audioOnOffBtn").transform.position.z);
+		Assert.Equal(121.2696f, Find("audioOnOffBtn").transform.position.z);
 		Assert.DoesNotContain("ads requested", printed.ToString());
 	}
 
@@ -43,12 +43,14 @@ public class RuleTests : Play {
 	}
 
 	[Fact]
-	public void PulseSetsOffTheBombWhoseExplosionReachesFurther() {
+	public void PulseSetsOffTheBombItHitsWhoseExplosionReachesFurther() {
 		Do("click easyB", "move blue 10 0 325");
-		PulseAmong("bombBall(Clone)");
+		GameObject hit = SecondClone("bombBall(Clone)");
+		PulseAmong();
 		Do("wait 0");
-		Assert.Null(Find("bombBall(Clone)"));
-		Assert.NotNull(Find("explosion(Clone)"));
+		Assert.DoesNotContain(hit, Engine.objects);
+		Assert.NotNull(Find("bombBall(Clone)"));
+		Assert.Equal(hit.transform.position, Find("explosion(Clone)").transform.position);
 		Assert.True(Find("blue").rigidbody.velocity.z > 0);
 		Assert.Contains("play once bomb", printed.ToString());
 	}
