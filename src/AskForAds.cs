@@ -6,7 +6,7 @@ public class AskForAds : MonoBehaviour {
 	/// This needs an object named "TapjoyPlugin" carrying TapjoySample.
 	/// </summary>
 	public void callAds(){
-		TapjoySample myAnd=GameObject.Find("TapjoyPlugin").GetComponent<TapjoySample>();
-		myAnd.getAds();
+		TapjoySample myAds=GameObject.Find("TapjoyPlugin").GetComponent<TapjoySample>();
+		myAds.getAds();
 	}
 }

@@ -37,16 +37,16 @@ public class audioFxOnOff : MonoBehaviour {
 					PlayerPrefs.SetInt("music", 1);
 					
 					// An object named "sound" carrying playAudioFx must exist in the scene.
-					playAudioFx dspPFX = GameObject.Find("sound").GetComponent<playAudioFx>();
-					dspPFX.stopAudio();
+					playAudioFx myMusic = GameObject.Find("sound").GetComponent<playAudioFx>();
+					myMusic.stopAudio();
 					
 					renderer.material.SetTextureOffset("_MainTex", new Vector2(0.0f, 0.0f));
 				} else if (PlayerPrefs.GetInt("music") == 1) {
 					Debug.Log("Music is Off. Turning On");
 					PlayerPrefs.SetInt("music", 0);
 					
-					playAudioFx dspPFX = GameObject.Find("sound").GetComponent<playAudioFx>();
-					dspPFX.startAudio();
+					playAudioFx myMusic = GameObject.Find("sound").GetComponent<playAudioFx>();
+					myMusic.startAudio();
 					
 					renderer.material.SetTextureOffset("_MainTex", new Vector2(0.5f, 0.0f));
 				}

@@ -59,8 +59,8 @@ public class playG : MonoBehaviour {
 
 					// This needs an object named "TapjoyPlugin" carrying TapjoySample. Without it,
 					// Find returns null and the call throws.
-					TapjoySample myAnd=GameObject.Find("TapjoyPlugin").GetComponent<TapjoySample>();
-					myAnd.getAds();
+					TapjoySample myAds=GameObject.Find("TapjoyPlugin").GetComponent<TapjoySample>();
+					myAds.getAds();
 				}
 			}
 

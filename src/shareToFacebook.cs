@@ -17,10 +17,10 @@ public class shareToFacebook : MonoBehaviour {
 	/// </summary>
 	public static void Share(){
 		if(GameManager.gMode==1){
-			int myDate=PlayerPrefs.GetInt("lastscore");
+			int myLastScore=PlayerPrefs.GetInt("lastscore");
 			// "n0" adds group separators and drops decimals, e.g. 12500 becomes "12,500" in an
 			// English culture.
-			myLastS=myDate.ToString("n0");
+			myLastS=myLastScore.ToString("n0");
 			myGMode="Hard";
 		}
 		if(GameManager.gMode==2){

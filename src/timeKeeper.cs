@@ -48,8 +48,8 @@ public class timeKeeper : MonoBehaviour {
 			// The score is cleared before leaving, so the next game starts at 0.
 			GameManager.score=0;
 			Application.LoadLevel("gameOver");
-				TapjoySample myAnd=GameObject.Find("TapjoyPlugin").GetComponent<TapjoySample>();
-				myAnd.showGameOverAds();
+				TapjoySample myAds=GameObject.Find("TapjoyPlugin").GetComponent<TapjoySample>();
+				myAds.showGameOverAds();
 			}
 		GetComponent<TextMesh> ().text= gameTime.ToString("F0");
 	}
