@@ -10,7 +10,7 @@ public class pulseForce : MonoBehaviour {
 	public float power;
 	public Transform myPulseForce;
 	void Start () {
-		Instantiate(myPulseForce,new Vector3(transform.position.x,transform.position.y,transform.position.z),Quaternion.identity);
+		Instantiate(myPulseForce,transform.position,Quaternion.identity);
 		Vector3 explosionPos = gameObject.transform.position;
 		Collider[] colliders = Physics.OverlapSphere(explosionPos, radius);
 		foreach (Collider hit in colliders) {
@@ -74,7 +74,7 @@ public class pulseForce : MonoBehaviour {
 				GameManager.score+=750;
 				int myCoins=PlayerPrefs.GetInt("coins");
 				// Coins are read and written straight to PlayerPrefs, e.g. 40 stored becomes 65.
-				PlayerPrefs.SetInt("coins",myCoins=myCoins+25);
+				PlayerPrefs.SetInt("coins",myCoins+25);
 				ShootingCoins myCT=GameObject.Find("coinsTotal").GetComponent<ShootingCoins>();
 				myCT.updateCoinsTotal();		
 				}
@@ -86,7 +86,7 @@ public class pulseForce : MonoBehaviour {
 				}
 				Destroy(hit.gameObject);
 				int myCoins=PlayerPrefs.GetInt("coins");
-				PlayerPrefs.SetInt("coins",myCoins=myCoins+100);
+				PlayerPrefs.SetInt("coins",myCoins+100);
 				ShootingCoins myCT=GameObject.Find("coinsTotal").GetComponent<ShootingCoins>();
 				myCT.updateCoinsTotal();
 			}

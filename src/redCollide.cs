@@ -41,7 +41,7 @@ void Start () {
 				}
 			}
 			// A pulse spawns at this ball's position, then both balls are destroyed.
-			Instantiate(myPulseForce,new Vector3(transform.position.x,transform.position.y,transform.position.z),Quaternion.identity);
+			Instantiate(myPulseForce,transform.position,Quaternion.identity);
 			Destroy(collision.gameObject);
 			Destroy (gameObject);
 		}

@@ -13,7 +13,7 @@ public class shootingStar : MonoBehaviour {
 				myBallAudio.playCoins();
 			}
 			int myCoins=PlayerPrefs.GetInt("coins");
-			PlayerPrefs.SetInt("coins",myCoins=myCoins+100);
+			PlayerPrefs.SetInt("coins",myCoins+100);
 			Destroy(gameObject);
 			ShootingCoins myCT=GameObject.Find("coinsTotal").GetComponent<ShootingCoins>();
 			myCT.updateCoinsTotal();

@@ -18,7 +18,6 @@ public class swipeC: MonoBehaviour {
 		if(Input.touchCount>0){
 
 			float startPos;
-			float endPos;
 			Touch touchBegan = Input.GetTouch(0);
 			if (touchBegan.phase == TouchPhase.Began) {
 				startPos = Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position).z-myTransform.position.z;

@@ -15,7 +15,7 @@ void OnCollisionExit(Collision collision) {
 			}	
 			GameManager.score+=750;
 			int myCoins=PlayerPrefs.GetInt("coins");
-			PlayerPrefs.SetInt("coins",myCoins=myCoins+25);
+			PlayerPrefs.SetInt("coins",myCoins+25);
 			ShootingCoins myCT=GameObject.Find("coinsTotal").GetComponent<ShootingCoins>();
 			myCT.updateCoinsTotal();
 		}
